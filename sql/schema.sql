@@ -83,3 +83,103 @@ CREATE PROCEDURE sp_GMOcompbillcash @FK_Status int, @CBID int, @amount bigint, @
 UPDATE CompanyBill SET FK_Status = @FK_Status WHERE CBID = @CBID;
 INSERT INTO CompanyPayment (amount, paiddate, FK_Methodtype, FK_companybill) VALUES (@amount, @paiddate, @FK_Methodtype, @FK_utilitybill);
 GO
+
+-- Employees, attendance, leave, fuel, finance requests and salaries.
+CREATE TABLE Designation (ID int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50));
+CREATE TABLE Branch (ID int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50));
+CREATE TABLE SalaryType (ID int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50));
+CREATE TABLE Employee (EID int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50), fathername nvarchar(50), cnic nvarchar(20), address nvarchar(200), primaryphone nvarchar(20), secondaryphone nvarchar(20), additionalphone nvarchar(20), HiringDate datetime, salary bigint, FK_Designation int, FK_Branch int, FK_SalaryType int);
+CREATE TABLE Attendance (ID int IDENTITY(1,1) PRIMARY KEY, entrytime datetime, leavingtime datetime, daydate datetime, FK_Emp int);
+CREATE TABLE EmployeeLeave (ID int IDENTITY(1,1) PRIMARY KEY, daydate datetime, Comment nvarchar(200), FK_EmpID int);
+CREATE TABLE FuelArea (FAID int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50), amount bigint);
+CREATE TABLE FuelBill (FBID int IDENTITY(1,1) PRIMARY KEY, duedate datetime, amount bigint, FK_Fuelarea int, FK_Emp int, FK_Status int);
+CREATE TABLE FuelPayment (ID int IDENTITY(1,1) PRIMARY KEY, FK_fuelbill int, amount bigint, paiddate datetime);
+CREATE TABLE FinanceRequest (FRID int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50), duedate datetime, comments nvarchar(200), amount bigint);
+CREATE TABLE FinancePayment (ID int IDENTITY(1,1) PRIMARY KEY, C_P_date datetime, C_P_name nvarchar(50), amount bigint, paiddate datetime, FK_bank int, acctowner nvarchar(50), FK_financereport int, FK_method int, C_P_no nvarchar(50));
+CREATE TABLE SalaryPaid (ID int IDENTITY(1,1) PRIMARY KEY, monthyear nvarchar(20), paidamount bigint, paiddate datetime, FK_empid int, FK_method int, accountname nvarchar(50), cheqpayono nvarchar(50), cheqpayoname nvarchar(50), cheqpaydate datetime, FK_bank int);
+GO
+CREATE PROCEDURE sp_SeniorManagerDesignationDropdown AS
+SELECT ID, name FROM Designation ORDER BY ID;
+GO
+CREATE PROCEDURE sp_SeniorManagerBranchDropdown AS
+SELECT ID, name FROM Branch ORDER BY ID;
+GO
+CREATE PROCEDURE sp_seniormanagerdropdownsalrytype AS
+SELECT ID, name FROM SalaryType ORDER BY ID;
+GO
+CREATE PROCEDURE sp_SeniorManagerEmployeeinsert @name nvarchar(50), @fathername nvarchar(50), @cnic nvarchar(20), @address nvarchar(200), @primaryphone nvarchar(20), @secondaryphone nvarchar(20), @additionalphone nvarchar(20), @HiringDate datetime, @salary bigint, @FK_Designation int, @FK_Branch int, @fksalarytype int AS
+INSERT INTO Employee (name, fathername, cnic, address, primaryphone, secondaryphone, additionalphone, HiringDate, salary, FK_Designation, FK_Branch, FK_SalaryType) VALUES (@name, @fathername, @cnic, @address, @primaryphone, @secondaryphone, @additionalphone, @HiringDate, @salary, @FK_Designation, @FK_Branch, @fksalarytype);
+GO
+CREATE PROCEDURE sp_Seniormanagerdropdownemployeedetail AS
+SELECT EID, name FROM Employee ORDER BY EID;
+GO
+CREATE PROCEDURE sp_seniormanagerupdatesalrytype @FK_SalaryType int, @EID int AS
+UPDATE Employee SET FK_SalaryType = @FK_SalaryType WHERE EID = @EID;
+GO
+CREATE PROCEDURE sp_seniormanagerattendance @entrytime datetime, @leavingtime datetime, @daydate datetime, @FK_Emp int AS
+INSERT INTO Attendance (entrytime, leavingtime, daydate, FK_Emp) VALUES (@entrytime, @leavingtime, @daydate, @FK_Emp);
+GO
+CREATE PROCEDURE sp_GMOleaveInsert @daydate datetime, @Comment nvarchar(200), @FK_EmpID int AS
+INSERT INTO EmployeeLeave (daydate, Comment, FK_EmpID) VALUES (@daydate, @Comment, @FK_EmpID);
+GO
+CREATE PROCEDURE sp_seniormanagerfuelareainsert @name nvarchar(50), @amount bigint AS
+INSERT INTO FuelArea (name, amount) VALUES (@name, @amount);
+GO
+CREATE PROCEDURE sp_Seniormanagerdropdownfuelareadetail AS
+SELECT FAID, name FROM FuelArea ORDER BY FAID;
+GO
+CREATE PROCEDURE sp_seniormanagerfuelbillinsert @duedate datetime, @FK_Fuelareatype int, @FK_Emp int AS
+INSERT INTO FuelBill (duedate, amount, FK_Fuelarea, FK_Emp, FK_Status) SELECT @duedate, amount, FAID, @FK_Emp, 2 FROM FuelArea WHERE FAID = @FK_Fuelareatype;
+GO
+CREATE PROCEDURE sp_GMOfuelbillemployeedropdown AS
+SELECT f.FBID, e.name, a.name AS area, f.duedate, f.amount
+FROM FuelBill f JOIN Employee e ON e.EID = f.FK_Emp JOIN FuelArea a ON a.FAID = f.FK_Fuelarea
+WHERE f.FK_Status <> 1 ORDER BY f.FBID;
+GO
+CREATE PROCEDURE sp_GMOfuelbill @FK_Emp int AS
+SELECT f.FBID, a.name AS area, f.duedate, f.amount, s.name AS status
+FROM FuelBill f JOIN FuelArea a ON a.FAID = f.FK_Fuelarea JOIN BillStatus s ON s.ID = f.FK_Status
+WHERE f.FK_Emp = @FK_Emp ORDER BY f.FBID;
+GO
+CREATE PROCEDURE sp_GMOfetchfuelbill @FBID int AS
+SELECT f.FBID, e.name, a.name AS area, f.duedate, f.amount, s.name AS status
+FROM FuelBill f JOIN Employee e ON e.EID = f.FK_Emp JOIN FuelArea a ON a.FAID = f.FK_Fuelarea JOIN BillStatus s ON s.ID = f.FK_Status
+WHERE f.FBID = @FBID;
+GO
+CREATE PROCEDURE sp_GMOfuelbillpaid @FBID int, @FK_Status int, @amount bigint, @paiddate datetime AS
+UPDATE FuelBill SET FK_Status = @FK_Status WHERE FBID = @FBID;
+INSERT INTO FuelPayment (FK_fuelbill, amount, paiddate) VALUES (@FBID, @amount, @paiddate);
+GO
+CREATE PROCEDURE sp_financialinsertform @name nvarchar(50), @duedate datetime, @comments nvarchar(200), @amount bigint AS
+INSERT INTO FinanceRequest (name, duedate, comments, amount) VALUES (@name, @duedate, @comments, @amount);
+GO
+CREATE PROCEDURE sp_GMOfinancedropdown AS
+SELECT f.FRID, f.name, f.amount FROM FinanceRequest f
+WHERE f.amount > COALESCE((SELECT SUM(p.amount) FROM FinancePayment p WHERE p.FK_financereport = f.FRID), 0) ORDER BY f.FRID;
+GO
+CREATE PROCEDURE sp_GMOFetchfinancedetail @FRID int AS
+SELECT f.FRID, f.name, f.duedate, f.comments, f.amount, COALESCE((SELECT SUM(p.amount) FROM FinancePayment p WHERE p.FK_financereport = f.FRID), 0) AS paid
+FROM FinanceRequest f WHERE f.FRID = @FRID;
+GO
+CREATE PROCEDURE sp_GMOFinancebill @C_P_date datetime, @C_P_name nvarchar(50), @amount bigint, @paiddate datetime, @FK_bank int, @acctowner nvarchar(50), @FK_financereport int, @FK_method int, @C_P_no nvarchar(50) AS
+INSERT INTO FinancePayment (C_P_date, C_P_name, amount, paiddate, FK_bank, acctowner, FK_financereport, FK_method, C_P_no) VALUES (@C_P_date, @C_P_name, @amount, @paiddate, @FK_bank, @acctowner, @FK_financereport, @FK_method, @C_P_no);
+GO
+CREATE PROCEDURE sp_GMOFinancebillcash @amount bigint, @paiddate datetime, @FK_financereport int, @FK_method int, @C_P_no nvarchar(50) AS
+INSERT INTO FinancePayment (amount, paiddate, FK_financereport, FK_method, C_P_no) VALUES (@amount, @paiddate, @FK_financereport, @FK_method, @C_P_no);
+GO
+CREATE PROCEDURE sp_GMOemployenamesalay AS
+SELECT EID, name FROM Employee ORDER BY EID;
+GO
+CREATE PROCEDURE sp_GMOSalarytype AS
+SELECT ID, name FROM SalaryType ORDER BY ID;
+GO
+CREATE PROCEDURE sp_GMOsalaryfetchform @salmonth nvarchar(20), @FK_empid int AS
+SELECT e.EID, e.name, e.salary, COALESCE((SELECT SUM(p.paidamount) FROM SalaryPaid p WHERE p.FK_empid = e.EID AND p.monthyear = @salmonth), 0) AS paid
+FROM Employee e WHERE e.EID = @FK_empid;
+GO
+CREATE PROCEDURE sp_GMOsalarypaidinfo @monthyear nvarchar(20), @paidamount bigint, @paiddate datetime, @FK_empid int, @FK_method int, @accountname nvarchar(50), @cheqpayono nvarchar(50), @cheqpayoname nvarchar(50), @cheqpaydate datetime, @FK_bank int AS
+INSERT INTO SalaryPaid (monthyear, paidamount, paiddate, FK_empid, FK_method, accountname, cheqpayono, cheqpayoname, cheqpaydate, FK_bank) VALUES (@monthyear, @paidamount, @paiddate, @FK_empid, @FK_method, @accountname, @cheqpayono, @cheqpayoname, @cheqpaydate, @FK_bank);
+GO
+CREATE PROCEDURE sp_GMOsalarypaidinfocash @monthyear nvarchar(20), @paidamount bigint, @paiddate datetime, @FK_empid int, @FK_method int AS
+INSERT INTO SalaryPaid (monthyear, paidamount, paiddate, FK_empid, FK_method) VALUES (@monthyear, @paidamount, @paiddate, @FK_empid, @FK_method);
+GO

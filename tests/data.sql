@@ -9,3 +9,12 @@ INSERT INTO Company (name) VALUES ('Ink Works');
 INSERT INTO Items (name) VALUES ('Paper');
 INSERT INTO Items (name) VALUES ('Toner');
 GO
+INSERT INTO Designation (name) VALUES ('Clerk');
+INSERT INTO Designation (name) VALUES ('Driver');
+INSERT INTO Branch (name) VALUES ('Head Office');
+INSERT INTO Branch (name) VALUES ('City Branch');
+INSERT INTO SalaryType (name) VALUES ('Cash Account');
+INSERT INTO SalaryType (name) VALUES ('Bank Account');
+INSERT INTO Employee (name, fathername, cnic, salary, FK_Designation, FK_Branch, FK_SalaryType) VALUES ('Ali Raza', 'Raza', '35202-1', 40000, 1, 1, 1);
+INSERT INTO Employee (name, fathername, cnic, salary, FK_Designation, FK_Branch, FK_SalaryType) VALUES ('Sara Khan', 'Khan', '35202-2', 55000, 2, 2, 2);
+GO
