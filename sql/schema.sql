@@ -183,3 +183,92 @@ GO
 CREATE PROCEDURE sp_GMOsalarypaidinfocash @monthyear nvarchar(20), @paidamount bigint, @paiddate datetime, @FK_empid int, @FK_method int AS
 INSERT INTO SalaryPaid (monthyear, paidamount, paiddate, FK_empid, FK_method) VALUES (@monthyear, @paidamount, @paiddate, @FK_empid, @FK_method);
 GO
+
+-- The dashboard: fuel bills counted by status, open utility bills, and paid and open sums by category.
+CREATE PROCEDURE sp_GMOFetchFinanceFuelFullPAIDcount AS
+SELECT COUNT(*) FROM FuelBill WHERE FK_Status = 1;
+GO
+CREATE PROCEDURE sp_GMOFetchFinanceFuelUNPAIDcount AS
+SELECT COUNT(*) FROM FuelBill WHERE FK_Status = 2;
+GO
+CREATE PROCEDURE sp_GMOFetchFinanceFuelpartiallyPAIDcount AS
+SELECT COUNT(*) FROM FuelBill WHERE FK_Status = 3;
+GO
+CREATE PROCEDURE sp_GMOUtilitybillcount AS
+SELECT COUNT(*) FROM UtilityBill WHERE FK_Status <> 1;
+GO
+CREATE PROCEDURE sp_dashboardgasbillpaid AS
+SELECT COALESCE(SUM(p.amount), 0) FROM UtilityPayment p JOIN UtilityBill u ON u.UBID = p.FK_utilitybill WHERE u.FK_BillCategory = 1;
+GO
+CREATE PROCEDURE sp_dashboardelectbillpaid AS
+SELECT COALESCE(SUM(p.amount), 0) FROM UtilityPayment p JOIN UtilityBill u ON u.UBID = p.FK_utilitybill WHERE u.FK_BillCategory = 2;
+GO
+CREATE PROCEDURE sp_dashboardptclbillpaid AS
+SELECT COALESCE(SUM(p.amount), 0) FROM UtilityPayment p JOIN UtilityBill u ON u.UBID = p.FK_utilitybill WHERE u.FK_BillCategory = 3;
+GO
+CREATE PROCEDURE sp_GMOGSTPAIDBillsum AS
+SELECT COALESCE(SUM(p.amount), 0) FROM UtilityPayment p JOIN UtilityBill u ON u.UBID = p.FK_utilitybill WHERE u.FK_BillCategory = 4;
+GO
+CREATE PROCEDURE sp_dashboardgasbillunpaid AS
+SELECT UBID, amountwithinduedate, duedate FROM UtilityBill WHERE FK_BillCategory = 1 AND FK_Status <> 1 ORDER BY UBID;
+GO
+CREATE PROCEDURE sp_dashboardelectbillunpaid AS
+SELECT UBID, amountwithinduedate, duedate FROM UtilityBill WHERE FK_BillCategory = 2 AND FK_Status <> 1 ORDER BY UBID;
+GO
+CREATE PROCEDURE sp_dashboardptclbillunpaid AS
+SELECT UBID, amountwithinduedate, duedate FROM UtilityBill WHERE FK_BillCategory = 3 AND FK_Status <> 1 ORDER BY UBID;
+GO
+CREATE PROCEDURE sp_GMOGSTUNPAIDBillsum AS
+SELECT COALESCE(SUM(amountwithinduedate), 0) FROM UtilityBill WHERE FK_BillCategory = 4 AND FK_Status <> 1;
+GO
+CREATE PROCEDURE sp_GMOGSTUNPAIDBillduedate AS
+SELECT duedate FROM UtilityBill WHERE FK_BillCategory = 4 AND FK_Status <> 1 ORDER BY UBID;
+GO
+
+-- The lists for the rest of the site, each from its own lookup table (companies are those of the company bills).
+CREATE TABLE City (ID int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50));
+CREATE TABLE Parcel (ID int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50));
+CREATE TABLE CompanyType (ID int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50));
+CREATE TABLE CompanyCategory (ID int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50));
+CREATE TABLE InventoryCategory (ID int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50));
+CREATE TABLE InventoryType (ID int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50));
+CREATE TABLE Department (ID int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50));
+CREATE TABLE Inventory (ID int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50));
+CREATE TABLE StoreBill (ID int IDENTITY(1,1) PRIMARY KEY, name nvarchar(50));
+GO
+CREATE PROCEDURE sp_CustomerGetcitylist AS
+SELECT ID, name FROM City ORDER BY ID;
+GO
+CREATE PROCEDURE sp_Signupcityname AS
+SELECT ID, name FROM City ORDER BY ID;
+GO
+CREATE PROCEDURE sp_Customereditbookingformparcelname AS
+SELECT ID, name FROM Parcel ORDER BY ID;
+GO
+CREATE PROCEDURE sp_GetStoreexecutercompanytype AS
+SELECT ID, name FROM CompanyType ORDER BY ID;
+GO
+CREATE PROCEDURE sp_GetStoreexecutercmpanycategory AS
+SELECT ID, name FROM CompanyCategory ORDER BY ID;
+GO
+CREATE PROCEDURE sp_Getstoreexecuterinventorycategoryname AS
+SELECT ID, name FROM InventoryCategory ORDER BY ID;
+GO
+CREATE PROCEDURE sp_GetStoreexecuterinventorytypename AS
+SELECT ID, name FROM InventoryType ORDER BY ID;
+GO
+CREATE PROCEDURE sp_GetStoreexecuterdepartmentname AS
+SELECT ID, name FROM Department ORDER BY ID;
+GO
+CREATE PROCEDURE sp_GetStoreexecuterinventoryname AS
+SELECT ID, name FROM Inventory ORDER BY ID;
+GO
+CREATE PROCEDURE sp_GetStoreexecutercompanyname AS
+SELECT ID, name FROM Company ORDER BY ID;
+GO
+CREATE PROCEDURE sp_GetStoreexecuterUpdatebillname AS
+SELECT ID, name FROM StoreBill ORDER BY ID;
+GO
+CREATE PROCEDURE sp_StoreexecuterbillnameI AS
+SELECT ID, name FROM StoreBill ORDER BY ID;
+GO
