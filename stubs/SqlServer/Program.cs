@@ -253,7 +253,7 @@ static class Program
                 return null;
             if (type == 0x6F)
                 return epoch.AddDays(BitConverter.ToInt32(m, at - 8)).AddMilliseconds(BitConverter.ToUInt32(m, at - 4) * 10 / 3.0);
-            return size == 8 ? BitConverter.ToInt64(m, at - 8) : size == 4 ? BitConverter.ToInt32(m, at - 4) : size == 2 ? BitConverter.ToInt16(m, at - 2) : (long)m[at - 1];
+            return size == 8 ? BitConverter.ToInt64(m, at - 8) : (object)BitConverter.ToInt32(m, at - 4);
         }
         if (type != 0xE7)
             throw new IOException("Parameter type " + type.ToString("X2") + " is not served.");
