@@ -152,14 +152,14 @@ static class Program
     static void Send(Stream stream, byte[] data)
     {
         byte id = 1;
-        for (int at = 0; at < data.Length || at == 0; at += 4088, id++)
+        for (int at = 0; ; at += 4088, id++)
         {
             int size = Math.Min(4088, data.Length - at);
-            bool last = at + size >= data.Length;
+            bool last = at + size == data.Length;
             stream.Write(new byte[] { 0x04, (byte)(last ? 1 : 0), (byte)((size + 8) >> 8), (byte)(size + 8), 0, 0, id, 0 }, 0, 8);
             stream.Write(data, at, size);
             if (last)
-                break;
+                return;
         }
     }
 
