@@ -7,19 +7,20 @@ using System.Configuration;
 using System.Web.UI.WebControls;
 
 /// <summary>
-/// Every list method below shares one open connection, one command field and one reader field, so
-/// each call uses the same SqlConnection that was opened for the first call.
+/// Every list method below shares one open connection, one command field and one reader field on each
+/// thread, so each call uses the same SqlConnection that was opened for the first call on its thread.
 /// </summary>
 public class Dropdown
 {
     /// <summary>
-    /// Opens the connection once, on first use, and hands the same open connection back on every
-    /// later call. A missing "connected" entry in the configuration makes ConnectionStrings return
-    /// null, so the ToString call throws before any connection is made.
+    /// Opens the connection on first use, and again when it is found closed, and hands the same open
+    /// connection back on every later call on the same thread. A missing "connected" entry in the
+    /// configuration makes ConnectionStrings return null, so the ToString call throws before any
+    /// connection is made.
     /// </summary>
     public static SqlConnection getconnecting()
     {
-        if(con==null)
+        if(con==null || con.State != ConnectionState.Open)
         {
              con = new SqlConnection();
              // The connection string comes from the "connected" entry of the application
@@ -32,8 +33,11 @@ public class Dropdown
      
         return con;
     } 
+  [ThreadStatic]
   private static SqlConnection con = null;
+  [ThreadStatic]
   private static SqlCommand cmd = null;
+  [ThreadStatic]
   private static SqlDataReader sdr = null;
 
 

@@ -3,17 +3,17 @@ using System.Configuration;
 using System.Web;
 
 /// <summary>
-/// Hands out one SqlConnection shared by every caller in the process, opened on first use and never
-/// closed here.
+/// Hands out one SqlConnection for each thread, shared by every caller on that thread, opened on first use
+/// and again whenever it is found closed, and never closed here.
 /// </summary>
 public class Getconnected
 {
+    [System.ThreadStatic]
     private static SqlConnection conn;
     public static SqlConnection getconnecting()
     {
-        // Once set, the connection is never replaced, so a dropped or closed connection is
-        // returned as is on later calls.
-        if (conn == null)
+        // A closed connection (closed by a caller, or after the server dropped it) is replaced.
+        if (conn == null || conn.State != System.Data.ConnectionState.Open)
         {
             conn = new SqlConnection();
             conn.ConnectionString = ConfigurationManager.ConnectionStrings["connected"].ConnectionString;

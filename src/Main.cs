@@ -11,16 +11,20 @@ using System.Data.SqlClient;
 public class Main
 {
     /// <summary>
-    /// These fields are static, so every instance and every request thread shares the same command,
-    /// reader, adapter and connection slots; the using blocks reassign cmd and sdr on each call.
+    /// These fields are static, so every instance shares the same command, reader, adapter and
+    /// connection slots; cmd, sdr and conn are kept for each thread apart, and the using blocks
+    /// reassign cmd and sdr on each call.
     /// </summary>
+    [ThreadStatic]
     static SqlCommand cmd;
+    [ThreadStatic]
     static SqlDataReader sdr;
     static SqlDataAdapter sda;
     /// <summary>
     /// This is a separate cached connection from the one in Getconnected; the dashboard methods use
     /// this one, while the insert and fetch methods use Getconnected's.
     /// </summary>
+    [ThreadStatic]
     static SqlConnection conn;
     static DataTable dt;
     /// <summary>
@@ -44,12 +48,12 @@ public class Main
     string ptclduedate;
     string fuelduedate;
     /// <summary>
-    /// Same lazy open-once rule as Getconnected.getconnecting, but cached in this class's own
-    /// static field, so the process can hold two open connections.
+    /// Same lazy rule as Getconnected.getconnecting, opened again when found closed, but cached in
+    /// this class's own field, so a thread can hold two open connections.
     /// </summary>
     public static SqlConnection getconnecting()
     {
-        if (conn == null)
+        if (conn == null || conn.State != ConnectionState.Open)
         {
             conn = new SqlConnection();
             conn.ConnectionString = ConfigurationManager.ConnectionStrings["connected"].ConnectionString;
