@@ -31,9 +31,9 @@ public class Main
     /// Per-instance holders for the dashboard results; each is overwritten by its method and keeps
     /// its previous value when the procedure returns no rows.
     /// </summary>
-    string fuelneed;
-    string inventoryneed;
-    string inventorytypeneed;
+    string fuelpaidcount;
+    string fuelunpaidcount;
+    string fuelpartiallypaidcount;
     string unpaidbillrequest;
     string gasbillpaid;
     string gasbillunpaid;
@@ -41,12 +41,12 @@ public class Main
     string electbillunpaid;
     string ptclbillpaid;
     string electbillpaid;
-    string fuelpaid;
-    string fuelunpaid;
+    string gstbillpaid;
+    string gstbillunpaid;
     string gasduedate;
     string electduedate;
     string ptclduedate;
-    string fuelduedate;
+    string gstduedate;
     /// <summary>
     /// Same lazy rule as Getconnected.getconnecting, opened again when found closed, but cached in
     /// this class's own field, so a thread can hold two open connections.
@@ -558,14 +558,14 @@ public class Main
             {
                 while(sdr.Read())
                 {
-                    fuelneed = sdr[0].ToString();
+                    fuelpaidcount = sdr[0].ToString();
                 }
             }
         }
-        return fuelneed;
+        return fuelpaidcount;
     }
     /// <summary>
-    /// Despite the field name, this reads the count of unpaid fuel finance items.
+    /// Despite the method name, this reads the count of unpaid fuel finance items.
     /// </summary>
     public string dashboardGMOinventoryneed()
     {
@@ -578,14 +578,14 @@ public class Main
             {
                 while (sdr.Read())
                 {
-                    inventoryneed = sdr[0].ToString();
+                    fuelunpaidcount = sdr[0].ToString();
                 }
             }
         }
-        return inventoryneed;
+        return fuelunpaidcount;
     }
     /// <summary>
-    /// Despite the field name, this reads the count of partially paid fuel finance items.
+    /// Despite the method name, this reads the count of partially paid fuel finance items.
     /// </summary>
     public string dashboardGMOinventorytypeneed()
     {
@@ -598,11 +598,11 @@ public class Main
             {
                 while (sdr.Read())
                 {
-                    inventorytypeneed = sdr[0].ToString();
+                    fuelpartiallypaidcount = sdr[0].ToString();
                 }
             }
         }
-        return inventorytypeneed;
+        return fuelpartiallypaidcount;
     }
     /// <summary>
     /// Reads the utility bill count from the first column of the last row.
@@ -760,11 +760,11 @@ public class Main
             {
                 while (sdr.Read())
                 {
-                    fuelpaid = sdr[0].ToString();
+                    gstbillpaid = sdr[0].ToString();
                 }
             }
         }
-        return fuelpaid;
+        return gstbillpaid;
     }
     /// <summary>
     /// Despite the method name, this reads the unpaid GST bill sum.
@@ -780,11 +780,11 @@ public class Main
             {
                 while (sdr.Read())
                 {
-                    fuelunpaid = sdr[0].ToString();
+                    gstbillunpaid = sdr[0].ToString();
                 }
             }
         }
-        return fuelunpaid;
+        return gstbillunpaid;
     }
     /// <summary>
     /// Runs the same procedure as dashboardGMOgasbillunpaid again, this time taking the due date
@@ -864,10 +864,10 @@ public class Main
             {
                 while (sdr.Read())
                 {
-                    fuelduedate = sdr[0].ToString();
+                    gstduedate = sdr[0].ToString();
                 }
             }
         }
-        return fuelduedate;
+        return gstduedate;
     }
 }
